@@ -1,0 +1,11 @@
+namespace RTXCAPILib
+{
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Hidden from COM; mirrors OnRegisterSession on the manager events.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void _IRTXCSessionManagerEvents_OnRegisterSessionEventHandler([In, MarshalAs(UnmanagedType.Interface)] RTXCSession Session);
+}

@@ -1,0 +1,56 @@
+namespace RTXCAPILib {
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    
+    internal sealed partial class _IRTXCEventCenterEvents_EventProvider : _IRTXCEventCenterEvents_Event, IDisposable {
+        
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private ArrayList m_aEventSinkHelpers;
+        
+        private IConnectionPoint m_ConnectionPoint;
+        
+        /// <summary>
+        /// Finds this interface's connection point by IID and creates an empty sink list.
+        /// </summary>
+        private void Init() {
+            IConnectionPoint pICP = null;
+            Guid tmp = new Guid(new byte[] {
+                        170,
+                        53,
+                        137,
+                        82,
+                        169,
+                        116,
+                        95,
+                        66,
+                        166,
+                        50,
+                        81,
+                        196,
+                        243,
+                        227,
+                        228,
+                        88});
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pICP);
+            this.m_ConnectionPoint = pICP;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+        /// <summary>
+        /// The cast throws InvalidCastException if the object is not a connection point container.
+        /// No connection point is looked up here.
+        /// </summary>
+        public _IRTXCEventCenterEvents_EventProvider(object objectWithEvents) {
+            m_ConnectionPointContainer = ((IConnectionPointContainer)(objectWithEvents));
+        }
+        /// <summary>
+        /// SuppressFinalize keeps the finalizer from running again after Finalize was called here.
+        /// </summary>
+        public void Dispose() {
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+}
