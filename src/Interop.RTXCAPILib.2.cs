@@ -181,5 +181,40 @@ namespace RTXCAPILib
         void SendData([In][MarshalAs(UnmanagedType.BStr)] string Receiver, [In][MarshalAs(UnmanagedType.Interface)] RTXCData RTXCData, [In] RTXC_SEND_DATA_FLAG Flags);
     }
 
+    /// <summary>
+    /// Coclass types of the client, passed as event arguments and as parameters above; no member
+    /// is called on them here.
+    /// </summary>
+    public interface RTXCData
+    {
+    }
+
+    public interface RTXCExtBuddy
+    {
+    }
+
+    public interface RTXCMDSession
+    {
+    }
+
+    public interface RTXCRTXBuddy
+    {
+    }
+
+    public interface RTXCRTXGroup
+    {
+    }
+
+    public interface RTXCSession
+    {
+    }
+
+    /// <summary>
+    /// The group object that IRTXCExtGroup describes, as AddGroup returns it.
+    /// </summary>
+    public interface RTXCExtGroup : IRTXCExtGroup
+    {
+    }
+
     #endregion
 }

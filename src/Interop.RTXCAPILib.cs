@@ -50,6 +50,47 @@ namespace RTXCAPILib
             global::System.GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            global::System.Threading.Monitor.Enter(this);
+
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int nCount = m_aEventSinkHelpers.Count;
+
+                    int nIndex = 0;
+
+                    if (0 < nCount)
+                    {
+                        do
+                        {
+                            _IRTXCSessionEvents_SinkHelper aSink =
+                                (_IRTXCSessionEvents_SinkHelper) m_aEventSinkHelpers[nIndex];
+
+                            m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
+
+                            nIndex++;
+                        } while (nIndex < nCount);
+                    }
+
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (global::System.Exception)
+            {
+            }
+            finally
+            {
+                global::System.Threading.Monitor.Exit(this);
+            }
+        }
+
         #endregion
 
         #region Private Methods
@@ -863,6 +904,47 @@ namespace RTXCAPILib
             global::System.GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            global::System.Threading.Monitor.Enter(this);
+
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int nCount = m_aEventSinkHelpers.Count;
+
+                    int nIndex = 0;
+
+                    if (0 < nCount)
+                    {
+                        do
+                        {
+                            _IRTXCExtGroupEvents_SinkHelper aSink =
+                                (_IRTXCExtGroupEvents_SinkHelper) m_aEventSinkHelpers[nIndex];
+
+                            m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
+
+                            nIndex++;
+                        } while (nIndex < nCount);
+                    }
+
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (global::System.Exception)
+            {
+            }
+            finally
+            {
+                global::System.Threading.Monitor.Exit(this);
+            }
+        }
+
         #endregion
 
         #region Private Methods
@@ -927,6 +1009,47 @@ namespace RTXCAPILib
             Finalize();
 
             global::System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            global::System.Threading.Monitor.Enter(this);
+
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int nCount = m_aEventSinkHelpers.Count;
+
+                    int nIndex = 0;
+
+                    if (0 < nCount)
+                    {
+                        do
+                        {
+                            _IRTXCRTXBuddyEvents_SinkHelper aSink =
+                                (_IRTXCRTXBuddyEvents_SinkHelper) m_aEventSinkHelpers[nIndex];
+
+                            m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
+
+                            nIndex++;
+                        } while (nIndex < nCount);
+                    }
+
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (global::System.Exception)
+            {
+            }
+            finally
+            {
+                global::System.Threading.Monitor.Exit(this);
+            }
         }
 
         #endregion
@@ -1090,6 +1213,47 @@ namespace RTXCAPILib
             global::System.GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            global::System.Threading.Monitor.Enter(this);
+
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int nCount = m_aEventSinkHelpers.Count;
+
+                    int nIndex = 0;
+
+                    if (0 < nCount)
+                    {
+                        do
+                        {
+                            _IRTXCExtBuddyEvents_SinkHelper aSink =
+                                (_IRTXCExtBuddyEvents_SinkHelper) m_aEventSinkHelpers[nIndex];
+
+                            m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
+
+                            nIndex++;
+                        } while (nIndex < nCount);
+                    }
+
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (global::System.Exception)
+            {
+            }
+            finally
+            {
+                global::System.Threading.Monitor.Exit(this);
+            }
+        }
+
         #endregion
 
         #region Private Methods
@@ -1153,6 +1317,47 @@ namespace RTXCAPILib
             Finalize();
 
             global::System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            global::System.Threading.Monitor.Enter(this);
+
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int nCount = m_aEventSinkHelpers.Count;
+
+                    int nIndex = 0;
+
+                    if (0 < nCount)
+                    {
+                        do
+                        {
+                            _IRTXCLicenseEvents_SinkHelper aSink =
+                                (_IRTXCLicenseEvents_SinkHelper) m_aEventSinkHelpers[nIndex];
+
+                            m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
+
+                            nIndex++;
+                        } while (nIndex < nCount);
+                    }
+
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (global::System.Exception)
+            {
+            }
+            finally
+            {
+                global::System.Threading.Monitor.Exit(this);
+            }
         }
 
         #endregion

@@ -52,5 +52,32 @@ namespace RTXCAPILib
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
+                        {
+                            _IRTXCExtGroupCollectionEvents_SinkHelper _SinkHelper = (_IRTXCExtGroupCollectionEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
+                        }
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
     }
 }

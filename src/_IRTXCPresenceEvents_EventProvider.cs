@@ -108,5 +108,28 @@ namespace RTXCAPILib {
             this.Finalize();
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize() {
+            lock (this) {
+                try {
+                    if ((this.m_ConnectionPoint != null)) {
+                        int eventSinkCount = this.m_aEventSinkHelpers.Count;
+                        int index = 0;
+                        while ((index < eventSinkCount)) {
+                            _IRTXCPresenceEvents_SinkHelper helper = ((_IRTXCPresenceEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (Exception) {
+                }
+            }
+        }
     }
 }

@@ -222,5 +222,40 @@ namespace RTXCAPILib
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    int index = 0;
+                    if ((0 < count))
+                    {
+                        do
+                        {
+                            _IRTXCRTXBuddyManagerEvents_SinkHelper _IRTXCRTXBuddyManagerEvents_SinkHelper = ((_IRTXCRTXBuddyManagerEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+                            this.m_ConnectionPoint.Unadvise(_IRTXCRTXBuddyManagerEvents_SinkHelper.m_dwCookie);
+                            index = (index + 1);
+                        }
+                        while ((index < count));
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
     }
 }

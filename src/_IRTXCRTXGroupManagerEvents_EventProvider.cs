@@ -137,6 +137,33 @@ namespace RTXCAPILib
         }
 
         /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (this.m_ConnectionPoint != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        for (int i = 0; i < count; i++)
+                        {
+                            _IRTXCRTXGroupManagerEvents_SinkHelper helper = (_IRTXCRTXGroupManagerEvents_SinkHelper) this.m_aEventSinkHelpers[i];
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
+        /// <summary>
         /// Disconnects only the first helper whose group-change delegate equals the handler. It
         /// does nothing when the handler is unknown or the list is null.
         /// </summary>

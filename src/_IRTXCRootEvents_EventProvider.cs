@@ -344,6 +344,31 @@ namespace RTXCAPILib
             System.GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// Unadvises every listed sink and releases the connection point; any exception is
+        /// swallowed, as cleanup must not throw.
+        /// </summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint == null) return;
+                    int cnt = m_aEventSinkHelpers.Count;
+                    for (int index = 0 ; index < cnt ; index++)
+                    {
+                        _IRTXCRootEvents_SinkHelper eventSink = (_IRTXCRootEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
         #endregion
     }
 }
