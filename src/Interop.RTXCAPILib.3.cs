@@ -494,7 +494,7 @@ namespace RTXCAPILib {
     }
     
     /// <summary>
-    /// Declares no events; its sink only holds a cookie.
+    /// Declares no events, nor do the three interfaces below; their sinks only hold a cookie.
     /// </summary>
     [ComImport]
     [GuidAttribute("31955751-57A1-4067-8F6D-0E4118C955FB")]
