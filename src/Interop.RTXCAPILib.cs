@@ -40,8 +40,8 @@ namespace RTXCAPILib
 
 
         /// <summary>
-        /// Finalize runs first, then SuppressFinalize stops the garbage collector from calling the
-        /// finalizer again for this object.
+        /// Finalize runs the cleanup; the provider has no finalizer for the garbage collector to
+        /// call, so SuppressFinalize has nothing to stop.
         /// </summary>
         public void Dispose()
         {
@@ -895,7 +895,7 @@ namespace RTXCAPILib
 
 
         /// <summary>
-        /// Finalize runs before SuppressFinalize, so the finalizer is not called a second time.
+        /// Finalize runs the cleanup; the provider has no finalizer for SuppressFinalize to stop.
         /// </summary>
         public void Dispose()
         {
@@ -1002,7 +1002,7 @@ namespace RTXCAPILib
 
 
         /// <summary>
-        /// Finalize runs before SuppressFinalize, so the finalizer is not called a second time.
+        /// Finalize runs the cleanup; the provider has no finalizer for SuppressFinalize to stop.
         /// </summary>
         public void Dispose()
         {
@@ -1204,7 +1204,7 @@ namespace RTXCAPILib
 
 
         /// <summary>
-        /// Finalize runs before SuppressFinalize, so the finalizer is not called a second time.
+        /// Finalize runs the cleanup; the provider has no finalizer for SuppressFinalize to stop.
         /// </summary>
         public void Dispose()
         {
@@ -1310,7 +1310,7 @@ namespace RTXCAPILib
 
 
         /// <summary>
-        /// Finalize runs before SuppressFinalize, so the finalizer is not called a second time.
+        /// Finalize runs the cleanup; the provider has no finalizer for SuppressFinalize to stop.
         /// </summary>
         public void Dispose()
         {

@@ -46,7 +46,8 @@ namespace RTXCAPILib {
             m_ConnectionPointContainer = ((IConnectionPointContainer)(objectWithEvents));
         }
         /// <summary>
-        /// SuppressFinalize keeps the finalizer from running again after Finalize was called here.
+        /// Finalize does the cleanup here; the provider has no runtime finalizer, so
+        /// SuppressFinalize has nothing to stop.
         /// </summary>
         public void Dispose() {
             this.Finalize();

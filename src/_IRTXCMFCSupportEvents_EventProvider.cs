@@ -212,7 +212,7 @@ namespace RTXCAPILib
 
         public void Dispose()
         {
-            // SuppressFinalize stops the finalizer from running again after this explicit call.
+            // Finalize does the cleanup; the provider has no finalizer for SuppressFinalize to stop.
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }

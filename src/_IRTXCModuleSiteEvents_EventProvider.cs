@@ -218,8 +218,8 @@ namespace RTXCAPILib {
             m_ConnectionPointContainer = ((IConnectionPointContainer)(objectWithEvents));
         }
         /// <summary>
-        /// SuppressFinalize stops the runtime from running the finalizer again after Finalize has
-        /// been called here.
+        /// Finalize does the cleanup here; the provider has no runtime finalizer, so
+        /// SuppressFinalize has nothing to stop.
         /// </summary>
         public void Dispose() {
             this.Finalize();

@@ -217,8 +217,8 @@ namespace RTXCAPILib
 
         public void Dispose()
         {
-            // SuppressFinalize stops the runtime from running the finalizer again after this
-            // explicit call.
+            // Finalize does the cleanup; the provider has no runtime finalizer, so
+            // SuppressFinalize has nothing to stop.
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }

@@ -338,8 +338,8 @@ namespace RTXCAPILib
 
         public void Dispose()
         {
-            // Finalization is suppressed after the explicit cleanup call, so the finalizer does
-            // not run for this instance.
+            // The cleanup runs in the explicit call; the provider has no runtime finalizer for
+            // SuppressFinalize to stop.
             Finalize();
             System.GC.SuppressFinalize(this);
         }

@@ -256,8 +256,8 @@ namespace RTXCAPILib
 
 
         /// <summary>
-        /// Runs the finalizer's cleanup now and suppresses the later finalizer call so it does not
-        /// run twice.
+        /// Runs the cleanup now; the provider has no runtime finalizer for SuppressFinalize to
+        /// stop.
         /// </summary>
         public void Dispose()
         {
