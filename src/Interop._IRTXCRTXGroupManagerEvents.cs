@@ -8,7 +8,7 @@ namespace RTXCAPILib
     /// Dispatch-only event interface (InterfaceType 2); the COM source fires these by DispId, so
     /// ids must stay as declared even though method order differs.
     /// </summary>
-    [TypeLibType((short) 0x1000), Guid("DEE9D53F-41D4-463D-B064-3BAF402F85DD"), ComImport, InterfaceType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("DEE9D53F-41D4-463D-B064-3BAF402F85DD"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IRTXCRTXGroupManagerEvents
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace RTXCAPILib
     /// Root client events, raised over IDispatch; matching is by DispId, not by position in this
     /// list.
     /// </summary>
-    [Guid("8295917F-7481-438F-9BAD-6AFD6EF7AC7B"), InterfaceType((short) 2), TypeLibType((short) 0x1000), ComImport]
+    [Guid("8295917F-7481-438F-9BAD-6AFD6EF7AC7B"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport]
     public interface _IRTXCRootEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]

@@ -8,7 +8,7 @@ namespace RTXCAPILib
     /// Per-session events sent by dispatch id; renumbering or reordering ids breaks delivery from
     /// the COM source.
     /// </summary>
-    [Guid("08191316-5140-48FD-8AE7-17F07F149BE0"), TypeLibType((short) 0x1000), ComImport, InterfaceType((short) 2)]
+    [Guid("08191316-5140-48FD-8AE7-17F07F149BE0"), TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IRTXCSessionEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(6)]

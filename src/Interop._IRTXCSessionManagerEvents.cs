@@ -7,7 +7,7 @@ namespace RTXCAPILib
     /// <summary>
     /// Session manager events; each passes the session object, so one sink can serve many sessions.
     /// </summary>
-    [TypeLibType((short) 0x1000), ComImport, InterfaceType((short) 2), Guid("84525E5C-A868-41B2-B01F-A42B7B12D7B0")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("84525E5C-A868-41B2-B01F-A42B7B12D7B0")]
     public interface _IRTXCSessionManagerEvents
     {
         /// <summary>
