@@ -109,7 +109,7 @@ namespace RTXCAPILib
             // add attempts Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref aGuidEventInterface, out aPoint);
 
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) aPoint;
+            m_ConnectionPoint = aPoint;
 
             // Init is only reached while m_ConnectionPoint is null, so replacing the list here
             // never drops a sink that is still advised through a live connection point.
@@ -964,7 +964,7 @@ namespace RTXCAPILib
 
             m_ConnectionPointContainer.FindConnectionPoint(ref aGuidEventInterface, out aPoint);
 
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) aPoint;
+            m_ConnectionPoint = aPoint;
 
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
@@ -1069,7 +1069,7 @@ namespace RTXCAPILib
 
             m_ConnectionPointContainer.FindConnectionPoint(ref aGuidEventInterface, out aPoint);
 
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) aPoint;
+            m_ConnectionPoint = aPoint;
 
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
@@ -1271,7 +1271,7 @@ namespace RTXCAPILib
 
             m_ConnectionPointContainer.FindConnectionPoint(ref aGuidEventInterface, out aPoint);
 
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) aPoint;
+            m_ConnectionPoint = aPoint;
 
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
@@ -1377,7 +1377,7 @@ namespace RTXCAPILib
 
             m_ConnectionPointContainer.FindConnectionPoint(ref aGuidEventInterface, out aPoint);
 
-            m_ConnectionPoint = (global::System.Runtime.InteropServices.ComTypes.IConnectionPoint) aPoint;
+            m_ConnectionPoint = aPoint;
 
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }

@@ -81,7 +81,7 @@ namespace RTXCAPILib {
                     // Only the first sink whose delegate equals the handler is removed. A handler
                     // that was added twice needs two removes.
                     if ((((helper.m_OnExStateChangeDelegate != null) 
-                                && ((bool)(helper.m_OnExStateChangeDelegate.Equals(handler))))))
+                                && (helper.m_OnExStateChangeDelegate.Equals(handler)))))
                             {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

@@ -54,7 +54,7 @@ namespace RTXCAPILib
                         197});
             // If the lookup fails, the field stays null and the next add calls Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

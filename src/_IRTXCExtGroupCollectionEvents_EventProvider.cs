@@ -31,7 +31,7 @@ namespace RTXCAPILib
             0x14,
             0x5d});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pconnpt);
-            m_ConnectionPoint = (IConnectionPoint)pconnpt;
+            m_ConnectionPoint = pconnpt;
             m_aEventSinkHelpers = new ArrayList();
         }
 

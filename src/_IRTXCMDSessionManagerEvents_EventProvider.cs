@@ -27,7 +27,7 @@ namespace RTXCAPILib
             0xbd,
             0xcf});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pconnpt);
-            m_ConnectionPoint = (IConnectionPoint)pconnpt;
+            m_ConnectionPoint = pconnpt;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -44,7 +44,7 @@ namespace RTXCAPILib
                     Init();
                 _IRTXCMDSessionManagerEvents_SinkHelper _SinkHelper = new _IRTXCMDSessionManagerEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise((object)_SinkHelper, out cookie);
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnInviteDelegate = eventSink;
                 m_aEventSinkHelpers.Add(_SinkHelper);
@@ -97,7 +97,7 @@ namespace RTXCAPILib
                     Init();
                 _IRTXCMDSessionManagerEvents_SinkHelper _SinkHelper = new _IRTXCMDSessionManagerEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise((object)_SinkHelper, out cookie);
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnCancelDelegate = eventSink;
                 m_aEventSinkHelpers.Add(_SinkHelper);

@@ -49,7 +49,7 @@ namespace RTXCAPILib
                         245,
                         154});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

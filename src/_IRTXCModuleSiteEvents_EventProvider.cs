@@ -84,7 +84,7 @@ namespace RTXCAPILib {
                     // skipped. Only the first equal match is removed, so duplicates need one
                     // remove each.
                     if ((((helper.m_OnDataReceivedDelegate != null) 
-                                && ((bool)(helper.m_OnDataReceivedDelegate.Equals(handler))))))
+                                && (helper.m_OnDataReceivedDelegate.Equals(handler)))))
                             {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -141,7 +141,7 @@ namespace RTXCAPILib {
                     // Skips sinks of other events. The release below also happens only when the
                     // whole shared list becomes empty.
                     if ((((helper.m_OnViewDataDelegate != null) 
-                                && ((bool)(helper.m_OnViewDataDelegate.Equals(handler))))))
+                                && (helper.m_OnViewDataDelegate.Equals(handler)))))
                             {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -193,7 +193,7 @@ namespace RTXCAPILib {
                     // Skips sinks of other events. The first equal match is removed, and the
                     // connection point is kept while any other sink remains.
                     if ((((helper.m_OnSendDataResultDelegate != null) 
-                                && ((bool)(helper.m_OnSendDataResultDelegate.Equals(handler))))))
+                                && (helper.m_OnSendDataResultDelegate.Equals(handler)))))
                             {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

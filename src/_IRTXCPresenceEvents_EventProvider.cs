@@ -80,7 +80,7 @@ namespace RTXCAPILib {
                     // The first sink whose delegate equals the handler is removed. Duplicates need
                     // one remove each.
                     if ((((helper.m_OnPresenceChangeDelegate != null) 
-                                && ((bool)(helper.m_OnPresenceChangeDelegate.Equals(handler))))))
+                                && (helper.m_OnPresenceChangeDelegate.Equals(handler)))))
                             {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);

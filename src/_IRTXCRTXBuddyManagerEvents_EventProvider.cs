@@ -53,7 +53,7 @@ namespace RTXCAPILib
                         161,
                         186});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -34,7 +34,7 @@ namespace RTXCAPILib
             // If the container does not expose this interface, this throws before either field is
             // set, so the provider stays unconnected.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pconnpt);
-            m_ConnectionPoint = (IConnectionPoint)pconnpt;
+            m_ConnectionPoint = pconnpt;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -52,7 +52,7 @@ namespace RTXCAPILib
                 int cookie = 0;
                 // Advise runs before the helper joins the list, so a failed Advise leaves no
                 // helper without a cookie behind.
-                m_ConnectionPoint.Advise((object)_SinkHelper, out cookie);
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 // The cookie is what Unadvise needs to end this particular connection.
                 _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnQuerySessionInfoCompleteDelegate = eventSink;
@@ -107,7 +107,7 @@ namespace RTXCAPILib
                     Init();
                 _IRTXCSessionManagerEvents_SinkHelper _SinkHelper = new _IRTXCSessionManagerEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise((object)_SinkHelper, out cookie);
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnSessionAddDelegate = eventSink;
                 m_aEventSinkHelpers.Add(_SinkHelper);
@@ -155,7 +155,7 @@ namespace RTXCAPILib
                     Init();
                 _IRTXCSessionManagerEvents_SinkHelper _SinkHelper = new _IRTXCSessionManagerEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise((object)_SinkHelper, out cookie);
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnRequestInitiatorDelegate = eventSink;
                 m_aEventSinkHelpers.Add(_SinkHelper);
@@ -202,7 +202,7 @@ namespace RTXCAPILib
                     Init();
                 _IRTXCSessionManagerEvents_SinkHelper _SinkHelper = new _IRTXCSessionManagerEvents_SinkHelper();
                 int cookie = 0;
-                m_ConnectionPoint.Advise((object)_SinkHelper, out cookie);
+                m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
                 _SinkHelper.m_OnRegisterSessionDelegate = eventSink;
                 m_aEventSinkHelpers.Add(_SinkHelper);
