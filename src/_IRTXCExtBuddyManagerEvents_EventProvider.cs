@@ -150,12 +150,12 @@ namespace RTXCAPILib
                 }
                 // Same scheme as add_OnExtBuddyChange, but only the new-buddy delegate is set on
                 // this helper.
-                _IRTXCExtBuddyManagerEvents_SinkHelper _IRTXCExtBuddyManagerEvents_SinkHelper0 = new _IRTXCExtBuddyManagerEvents_SinkHelper();
-                int pdwCookie0 = 0;
-                this.m_ConnectionPoint.Advise(_IRTXCExtBuddyManagerEvents_SinkHelper0, out pdwCookie0);
-                _IRTXCExtBuddyManagerEvents_SinkHelper0.m_dwCookie = pdwCookie0;
-                _IRTXCExtBuddyManagerEvents_SinkHelper0.m_OnAddNewExtBuddyDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IRTXCExtBuddyManagerEvents_SinkHelper0);
+                _IRTXCExtBuddyManagerEvents_SinkHelper _IRTXCExtBuddyManagerEvents_SinkHelper = new _IRTXCExtBuddyManagerEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(_IRTXCExtBuddyManagerEvents_SinkHelper, out pdwCookie);
+                _IRTXCExtBuddyManagerEvents_SinkHelper.m_dwCookie = pdwCookie;
+                _IRTXCExtBuddyManagerEvents_SinkHelper.m_OnAddNewExtBuddyDelegate = handler;
+                this.m_aEventSinkHelpers.Add(_IRTXCExtBuddyManagerEvents_SinkHelper);
             }
             finally
             {

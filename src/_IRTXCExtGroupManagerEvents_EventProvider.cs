@@ -34,7 +34,7 @@ namespace RTXCAPILib
             // and one connection point, so they must not interleave.
             lock (this)
             {
-                int num;
+                int cookie;
                 if (null == this.m_ConnectionPoint)
                 {
                     this.Init();
@@ -42,9 +42,9 @@ namespace RTXCAPILib
                 _IRTXCExtGroupManagerEvents_SinkHelper helper = new _IRTXCExtGroupManagerEvents_SinkHelper();
                 // Advise runs before the helper is stored. If it throws, nothing is added to the
                 // list.
-                this.m_ConnectionPoint.Advise(helper, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is what Unadvise needs later to cut this one connection.
-                helper.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 helper.m_OnGroupChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -57,14 +57,14 @@ namespace RTXCAPILib
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (null == this.m_ConnectionPoint)
                 {
                     this.Init();
                 }
                 _IRTXCExtGroupManagerEvents_SinkHelper helper = new _IRTXCExtGroupManagerEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnGroupAddDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -74,14 +74,14 @@ namespace RTXCAPILib
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (null == this.m_ConnectionPoint)
                 {
                     this.Init();
                 }
                 _IRTXCExtGroupManagerEvents_SinkHelper helper = new _IRTXCExtGroupManagerEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnGroupRemoveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -91,14 +91,14 @@ namespace RTXCAPILib
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (null == this.m_ConnectionPoint)
                 {
                     this.Init();
                 }
                 _IRTXCExtGroupManagerEvents_SinkHelper helper = new _IRTXCExtGroupManagerEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnBuddyAddDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }
@@ -108,14 +108,14 @@ namespace RTXCAPILib
         {
             lock (this)
             {
-                int num;
+                int cookie;
                 if (null == this.m_ConnectionPoint)
                 {
                     this.Init();
                 }
                 _IRTXCExtGroupManagerEvents_SinkHelper helper = new _IRTXCExtGroupManagerEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(helper, out num);
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
                 helper.m_OnBuddyRemoveDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }

@@ -143,12 +143,12 @@ namespace RTXCAPILib
                     this.Init();
                 }
                 // Same scheme as add_OnPreTranslateMessage, but only the idle delegate is set.
-                _IRTXCMFCSupportEvents_SinkHelper _IRTXCMFCSupportEvents_SinkHelper0 = new _IRTXCMFCSupportEvents_SinkHelper();
-                int pdwCookie0 = 0;
-                this.m_ConnectionPoint.Advise(_IRTXCMFCSupportEvents_SinkHelper0, out pdwCookie0);
-                _IRTXCMFCSupportEvents_SinkHelper0.m_dwCookie = pdwCookie0;
-                _IRTXCMFCSupportEvents_SinkHelper0.m_OnIdleDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IRTXCMFCSupportEvents_SinkHelper0);
+                _IRTXCMFCSupportEvents_SinkHelper _IRTXCMFCSupportEvents_SinkHelper = new _IRTXCMFCSupportEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(_IRTXCMFCSupportEvents_SinkHelper, out pdwCookie);
+                _IRTXCMFCSupportEvents_SinkHelper.m_dwCookie = pdwCookie;
+                _IRTXCMFCSupportEvents_SinkHelper.m_OnIdleDelegate = handler;
+                this.m_aEventSinkHelpers.Add(_IRTXCMFCSupportEvents_SinkHelper);
             }
             finally
             {

@@ -149,12 +149,12 @@ namespace RTXCAPILib
                 }
                 // Same scheme as add_OnBuddyProfileChange, but only the query-existence delegate
                 // is set.
-                _IRTXCRTXBuddyManagerEvents_SinkHelper _IRTXCRTXBuddyManagerEvents_SinkHelper0 = new _IRTXCRTXBuddyManagerEvents_SinkHelper();
-                int pdwCookie0 = 0;
-                this.m_ConnectionPoint.Advise(_IRTXCRTXBuddyManagerEvents_SinkHelper0, out pdwCookie0);
-                _IRTXCRTXBuddyManagerEvents_SinkHelper0.m_dwCookie = pdwCookie0;
-                _IRTXCRTXBuddyManagerEvents_SinkHelper0.m_OnQueryExistenceDelegate = handler;
-                this.m_aEventSinkHelpers.Add(_IRTXCRTXBuddyManagerEvents_SinkHelper0);
+                _IRTXCRTXBuddyManagerEvents_SinkHelper _IRTXCRTXBuddyManagerEvents_SinkHelper = new _IRTXCRTXBuddyManagerEvents_SinkHelper();
+                int pdwCookie = 0;
+                this.m_ConnectionPoint.Advise(_IRTXCRTXBuddyManagerEvents_SinkHelper, out pdwCookie);
+                _IRTXCRTXBuddyManagerEvents_SinkHelper.m_dwCookie = pdwCookie;
+                _IRTXCRTXBuddyManagerEvents_SinkHelper.m_OnQueryExistenceDelegate = handler;
+                this.m_aEventSinkHelpers.Add(_IRTXCRTXBuddyManagerEvents_SinkHelper);
             }
             finally
             {
