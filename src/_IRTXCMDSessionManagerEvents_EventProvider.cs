@@ -36,7 +36,7 @@ namespace RTXCAPILib
         /// connections. Advise runs before the helper is listed, so a failed Advise leaves no
         /// helper behind.
         /// </summary>
-        public void add_OnInvite(_IRTXCMDSessionManagerEvents_OnInviteEventHandler eventSink)
+        public void add_OnInvite(_IRTXCMDSessionManagerEvents_OnInviteEventHandler handler)
         {
             lock (this)
             {
@@ -46,7 +46,7 @@ namespace RTXCAPILib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
-                _SinkHelper.m_OnInviteDelegate = eventSink;
+                _SinkHelper.m_OnInviteDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
         }
@@ -55,7 +55,7 @@ namespace RTXCAPILib
         /// Removes only the first helper whose OnInvite delegate equals the given one. A handler
         /// that was never added, or a provider not yet connected, is a no-op.
         /// </summary>
-        public void remove_OnInvite(_IRTXCMDSessionManagerEvents_OnInviteEventHandler eventSink)
+        public void remove_OnInvite(_IRTXCMDSessionManagerEvents_OnInviteEventHandler handler)
         {
             lock (this)
             {
@@ -65,7 +65,7 @@ namespace RTXCAPILib
                     for (int index = 0; index < count; index++)
                     {
                         _IRTXCMDSessionManagerEvents_SinkHelper _SinkHelper = (_IRTXCMDSessionManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_SinkHelper.m_OnInviteDelegate != null && _SinkHelper.m_OnInviteDelegate.Equals(eventSink))
+                        if (_SinkHelper.m_OnInviteDelegate != null && _SinkHelper.m_OnInviteDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
@@ -89,7 +89,7 @@ namespace RTXCAPILib
         /// <summary>
         /// Only the OnCancel slot is set, so this helper never matches remove_OnInvite.
         /// </summary>
-        public void add_OnCancel(_IRTXCMDSessionManagerEvents_OnCancelEventHandler eventSink)
+        public void add_OnCancel(_IRTXCMDSessionManagerEvents_OnCancelEventHandler handler)
         {
             lock (this)
             {
@@ -99,7 +99,7 @@ namespace RTXCAPILib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
-                _SinkHelper.m_OnCancelDelegate = eventSink;
+                _SinkHelper.m_OnCancelDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
         }
@@ -108,7 +108,7 @@ namespace RTXCAPILib
         /// Shares the list with OnInvite, so removing the last OnCancel handler keeps the
         /// connection while invite handlers remain.
         /// </summary>
-        public void remove_OnCancel(_IRTXCMDSessionManagerEvents_OnCancelEventHandler eventSink)
+        public void remove_OnCancel(_IRTXCMDSessionManagerEvents_OnCancelEventHandler handler)
         {
             lock (this)
             {
@@ -118,7 +118,7 @@ namespace RTXCAPILib
                     for (int index = 0; index < count; index++)
                     {
                         _IRTXCMDSessionManagerEvents_SinkHelper _SinkHelper = (_IRTXCMDSessionManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_SinkHelper.m_OnCancelDelegate != null && _SinkHelper.m_OnCancelDelegate.Equals(eventSink))
+                        if (_SinkHelper.m_OnCancelDelegate != null && _SinkHelper.m_OnCancelDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);

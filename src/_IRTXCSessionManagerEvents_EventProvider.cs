@@ -42,7 +42,7 @@ namespace RTXCAPILib
         /// Each handler gets its own sink helper and its own Advise connection. Adding the same
         /// delegate twice makes two connections, and one remove drops only one of them.
         /// </summary>
-        public void add_OnQuerySessionInfoComplete(_IRTXCSessionManagerEvents_OnQuerySessionInfoCompleteEventHandler eventSink)
+        public void add_OnQuerySessionInfoComplete(_IRTXCSessionManagerEvents_OnQuerySessionInfoCompleteEventHandler handler)
         {
             lock (this)
             {
@@ -55,7 +55,7 @@ namespace RTXCAPILib
                 m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 // The cookie is what Unadvise needs to end this particular connection.
                 _SinkHelper.m_dwCookie = cookie;
-                _SinkHelper.m_OnQuerySessionInfoCompleteDelegate = eventSink;
+                _SinkHelper.m_OnQuerySessionInfoCompleteDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
         }
@@ -65,7 +65,7 @@ namespace RTXCAPILib
         /// target and method, not the instance. An unknown handler, or a provider with no
         /// connection yet, is a no-op.
         /// </summary>
-        public void remove_OnQuerySessionInfoComplete(_IRTXCSessionManagerEvents_OnQuerySessionInfoCompleteEventHandler eventSink)
+        public void remove_OnQuerySessionInfoComplete(_IRTXCSessionManagerEvents_OnQuerySessionInfoCompleteEventHandler handler)
         {
             lock (this)
             {
@@ -75,7 +75,7 @@ namespace RTXCAPILib
                     for (int index = 0; index < count; index++)
                     {
                         _IRTXCSessionManagerEvents_SinkHelper _SinkHelper = (_IRTXCSessionManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_SinkHelper.m_OnQuerySessionInfoCompleteDelegate != null && _SinkHelper.m_OnQuerySessionInfoCompleteDelegate.Equals(eventSink))
+                        if (_SinkHelper.m_OnQuerySessionInfoCompleteDelegate != null && _SinkHelper.m_OnQuerySessionInfoCompleteDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
@@ -99,7 +99,7 @@ namespace RTXCAPILib
         /// Only the OnSessionAdd slot is set, so this helper never matches a remove for another
         /// event.
         /// </summary>
-        public void add_OnSessionAdd(_IRTXCSessionManagerEvents_OnSessionAddEventHandler eventSink)
+        public void add_OnSessionAdd(_IRTXCSessionManagerEvents_OnSessionAddEventHandler handler)
         {
             lock (this)
             {
@@ -109,7 +109,7 @@ namespace RTXCAPILib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
-                _SinkHelper.m_OnSessionAddDelegate = eventSink;
+                _SinkHelper.m_OnSessionAddDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
         }
@@ -118,7 +118,7 @@ namespace RTXCAPILib
         /// The list is shared by all four events, so the connection point is released only when no
         /// handler of any event remains.
         /// </summary>
-        public void remove_OnSessionAdd(_IRTXCSessionManagerEvents_OnSessionAddEventHandler eventSink)
+        public void remove_OnSessionAdd(_IRTXCSessionManagerEvents_OnSessionAddEventHandler handler)
         {
             lock (this)
             {
@@ -128,7 +128,7 @@ namespace RTXCAPILib
                     for (int index = 0; index < count; index++)
                     {
                         _IRTXCSessionManagerEvents_SinkHelper _SinkHelper = (_IRTXCSessionManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_SinkHelper.m_OnSessionAddDelegate != null && _SinkHelper.m_OnSessionAddDelegate.Equals(eventSink))
+                        if (_SinkHelper.m_OnSessionAddDelegate != null && _SinkHelper.m_OnSessionAddDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
@@ -147,7 +147,7 @@ namespace RTXCAPILib
         /// <summary>
         /// Same pattern, but only the OnRequestInitiator slot is set.
         /// </summary>
-        public void add_OnRequestInitiator(_IRTXCSessionManagerEvents_OnRequestInitiatorEventHandler eventSink)
+        public void add_OnRequestInitiator(_IRTXCSessionManagerEvents_OnRequestInitiatorEventHandler handler)
         {
             lock (this)
             {
@@ -157,7 +157,7 @@ namespace RTXCAPILib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
-                _SinkHelper.m_OnRequestInitiatorDelegate = eventSink;
+                _SinkHelper.m_OnRequestInitiatorDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
         }
@@ -165,7 +165,7 @@ namespace RTXCAPILib
         /// <summary>
         /// Matches only helpers whose OnRequestInitiator slot holds an equal delegate.
         /// </summary>
-        public void remove_OnRequestInitiator(_IRTXCSessionManagerEvents_OnRequestInitiatorEventHandler eventSink)
+        public void remove_OnRequestInitiator(_IRTXCSessionManagerEvents_OnRequestInitiatorEventHandler handler)
         {
             lock (this)
             {
@@ -175,7 +175,7 @@ namespace RTXCAPILib
                     for (int index = 0; index < count; index++)
                     {
                         _IRTXCSessionManagerEvents_SinkHelper _SinkHelper = (_IRTXCSessionManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_SinkHelper.m_OnRequestInitiatorDelegate != null && _SinkHelper.m_OnRequestInitiatorDelegate.Equals(eventSink))
+                        if (_SinkHelper.m_OnRequestInitiatorDelegate != null && _SinkHelper.m_OnRequestInitiatorDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
@@ -194,7 +194,7 @@ namespace RTXCAPILib
         /// <summary>
         /// Same pattern, but only the OnRegisterSession slot is set.
         /// </summary>
-        public void add_OnRegisterSession(_IRTXCSessionManagerEvents_OnRegisterSessionEventHandler eventSink)
+        public void add_OnRegisterSession(_IRTXCSessionManagerEvents_OnRegisterSessionEventHandler handler)
         {
             lock (this)
             {
@@ -204,7 +204,7 @@ namespace RTXCAPILib
                 int cookie = 0;
                 m_ConnectionPoint.Advise(_SinkHelper, out cookie);
                 _SinkHelper.m_dwCookie = cookie;
-                _SinkHelper.m_OnRegisterSessionDelegate = eventSink;
+                _SinkHelper.m_OnRegisterSessionDelegate = handler;
                 m_aEventSinkHelpers.Add(_SinkHelper);
             }
         }
@@ -212,7 +212,7 @@ namespace RTXCAPILib
         /// <summary>
         /// Matches only helpers whose OnRegisterSession slot holds an equal delegate.
         /// </summary>
-        public void remove_OnRegisterSession(_IRTXCSessionManagerEvents_OnRegisterSessionEventHandler eventSink)
+        public void remove_OnRegisterSession(_IRTXCSessionManagerEvents_OnRegisterSessionEventHandler handler)
         {
             lock (this)
             {
@@ -222,7 +222,7 @@ namespace RTXCAPILib
                     for (int index = 0; index < count; index++)
                     {
                         _IRTXCSessionManagerEvents_SinkHelper _SinkHelper = (_IRTXCSessionManagerEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (_SinkHelper.m_OnRegisterSessionDelegate != null && _SinkHelper.m_OnRegisterSessionDelegate.Equals(eventSink))
+                        if (_SinkHelper.m_OnRegisterSessionDelegate != null && _SinkHelper.m_OnRegisterSessionDelegate.Equals(handler))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(_SinkHelper.m_dwCookie);
