@@ -169,13 +169,13 @@ namespace RTXCAPILib
 			}
 		}
 
-		public void OnMsgCountChange(int count, string value1, string value2, string value3)
+		public void OnMsgCountChange(int count, string identifier, string key, string sender)
 		{
 			if (m_OnMsgCountChangeDelegate != null)
 			{
 				// The three strings are passed through unchanged and in the same order, so
 				// handlers see exactly what the client sent.
-				m_OnMsgCountChangeDelegate(count, value1, value2, value3);
+				m_OnMsgCountChangeDelegate(count, identifier, key, sender);
 				return;
 			}
 		}

@@ -22,13 +22,13 @@ namespace RTXCAPILib {
   /// Runs on the event source's callback; with no subscriber the notification is dropped and
   /// nothing is raised back to the caller.
   /// </summary>
-  public void OnModifyProfile(System.Boolean a)
+  public void OnModifyProfile(System.Boolean Success)
   {
    // Reads the field twice, so a handler cleared on another thread between the check and the call
    // can leave a null delegate to invoke.
    if ((this.m_OnModifyProfileDelegate != null))
     {
-      this.m_OnModifyProfileDelegate(a);
+      this.m_OnModifyProfileDelegate(Success);
       return;
     }
    return;
@@ -84,11 +84,11 @@ namespace RTXCAPILib {
   /// <summary>
   /// The RTXCExtBuddy instance is forwarded as received, without a null check.
   /// </summary>
-  public void OnExtBuddyChange(RTXCExtBuddy a)
+  public void OnExtBuddyChange(RTXCExtBuddy RTXCExtBuddy)
   {
    if ((this.m_OnExtBuddyChangeDelegate != null))
     {
-      this.m_OnExtBuddyChangeDelegate(a);
+      this.m_OnExtBuddyChangeDelegate(RTXCExtBuddy);
       return;
     }
    return;
@@ -96,11 +96,11 @@ namespace RTXCAPILib {
   /// <summary>
   /// Each event has its own delegate field, so a handler on one event never receives the other.
   /// </summary>
-  public void OnAddNewExtBuddy(System.String a)
+  public void OnAddNewExtBuddy(System.String Account)
   {
    if ((this.m_OnAddNewExtBuddyDelegate != null))
     {
-      this.m_OnAddNewExtBuddyDelegate(a);
+      this.m_OnAddNewExtBuddyDelegate(Account);
       return;
     }
    return;

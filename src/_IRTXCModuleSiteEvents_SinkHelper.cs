@@ -17,19 +17,19 @@ namespace RTXCAPILib
         /// </summary>
         public int m_dwCookie;
 
-        public void OnDataReceived(string data)
+        public void OnDataReceived(string key)
         {
             if (this.m_OnDataReceivedDelegate != null)
             {
-                this.m_OnDataReceivedDelegate(data);
+                this.m_OnDataReceivedDelegate(key);
             }
         }
 
-        public void OnViewData(string data)
+        public void OnViewData(string key)
         {
             if (this.m_OnViewDataDelegate != null)
             {
-                this.m_OnViewDataDelegate(data);
+                this.m_OnViewDataDelegate(key);
             }
         }
 
