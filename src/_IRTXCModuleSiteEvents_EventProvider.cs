@@ -14,7 +14,7 @@ namespace RTXCAPILib {
         
         /// <summary>
         /// Looks up this event interface's connection point by its IID and starts an empty sink
-        /// list. Any of the four add methods calls this when the connection point is null,
+        /// list. Any of the three add methods calls this when the connection point is null,
         /// including after the last handler was removed.
         /// </summary>
         private void Init() {
@@ -46,7 +46,7 @@ namespace RTXCAPILib {
         ///</SUMMARY>
         public void add_OnDataReceived(_IRTXCModuleSiteEvents_OnDataReceivedEventHandler handler) {
             // Locking this instance keeps Init, Advise and changes to the list from interleaving.
-            // All four events lock the same object.
+            // All three events lock the same object.
             lock (this) {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
@@ -58,7 +58,7 @@ namespace RTXCAPILib {
                 this.m_ConnectionPoint.Advise(newSink, out cookie);
                 newSink.m_dwCookie = cookie;
                 newSink.m_OnDataReceivedDelegate = handler;
-                // All four events share this list and one connection point. A sink has only the
+                // All three events share this list and one connection point. A sink has only the
                 // delegate of the event it was added for set.
                 this.m_aEventSinkHelpers.Add(newSink);
             }
@@ -80,7 +80,7 @@ namespace RTXCAPILib {
                 // Find the right sink
                 while ((index < eventSinkCount)) {
                     _IRTXCModuleSiteEvents_SinkHelper helper = ((_IRTXCModuleSiteEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
-                    // Sinks added for the other three events have a null delegate here and are
+                    // Sinks added for the other two events have a null delegate here and are
                     // skipped. Only the first equal match is removed, so duplicates need one
                     // remove each.
                     if ((((helper.m_OnDataReceivedDelegate != null) 
@@ -88,7 +88,7 @@ namespace RTXCAPILib {
                             {
                         this.m_aEventSinkHelpers.RemoveAt(index);
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                        // The count is taken before RemoveAt and includes sinks of all four
+                        // The count is taken before RemoveAt and includes sinks of all three
                         // events. For example, one OnDataReceived and one OnViewData sink give 2,
                         // so the connection point stays open.
                         if ((eventSinkCount > 1)) {
