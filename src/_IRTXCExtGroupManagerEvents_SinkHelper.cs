@@ -25,23 +25,23 @@ namespace RTXCAPILib
 		{
 			// Each callback reads its delegate into a local once, so a handler removed mid-call
 			// never causes a null invocation; with no handler the event is dropped.
-			_IRTXCExtGroupManagerEvents_OnGroupChangeEventHandler oGCD = m_OnGroupChangeDelegate;
-			if (oGCD != null)
-				oGCD(pRTXGroup);
+			_IRTXCExtGroupManagerEvents_OnGroupChangeEventHandler handler = m_OnGroupChangeDelegate;
+			if (handler != null)
+				handler(pRTXGroup);
 		}
 
 		public void OnGroupAdd([In] RTXCRTXGroup pRTXGroup)
 		{
-			_IRTXCExtGroupManagerEvents_OnGroupAddEventHandler oGAD = m_OnGroupAddDelegate;
-			if (oGAD != null)
-				oGAD(pRTXGroup);
+			_IRTXCExtGroupManagerEvents_OnGroupAddEventHandler handler = m_OnGroupAddDelegate;
+			if (handler != null)
+				handler(pRTXGroup);
 		}
 
 		public void OnGroupRemove([In] RTXCRTXGroup pRTXGroup)
 		{
-			_IRTXCExtGroupManagerEvents_OnGroupRemoveEventHandler oGRD = m_OnGroupRemoveDelegate;
-			if (oGRD != null)
-				oGRD(pRTXGroup);
+			_IRTXCExtGroupManagerEvents_OnGroupRemoveEventHandler handler = m_OnGroupRemoveDelegate;
+			if (handler != null)
+				handler(pRTXGroup);
 		}
 
 		/// <summary>
@@ -49,16 +49,16 @@ namespace RTXCAPILib
 		/// </summary>
 		public void OnBuddyAdd([In] RTXCRTXGroup pRTXGroup, [In] RTXCRTXBuddy pRTXBuddy)
 		{
-			_IRTXCExtGroupManagerEvents_OnBuddyAddEventHandler oBAD = m_OnBuddyAddDelegate;
-			if (oBAD != null)
-				oBAD(pRTXGroup, pRTXBuddy);
+			_IRTXCExtGroupManagerEvents_OnBuddyAddEventHandler handler = m_OnBuddyAddDelegate;
+			if (handler != null)
+				handler(pRTXGroup, pRTXBuddy);
 		}
 
 		public void OnBuddyRemove([In] RTXCRTXGroup pRTXGroup, [In] RTXCRTXBuddy pRTXBuddy)
 		{
-			_IRTXCExtGroupManagerEvents_OnBuddyRemoveEventHandler oBRD = m_OnBuddyRemoveDelegate;
-			if (oBRD != null)
-				oBRD(pRTXGroup, pRTXBuddy);
+			_IRTXCExtGroupManagerEvents_OnBuddyRemoveEventHandler handler = m_OnBuddyRemoveDelegate;
+			if (handler != null)
+				handler(pRTXGroup, pRTXBuddy);
 		}
 
 		/// <summary>

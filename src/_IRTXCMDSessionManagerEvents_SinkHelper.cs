@@ -21,16 +21,16 @@ namespace RTXCAPILib
 		{
 			// Reading into a local keeps the null check and the call on the same delegate even if
 			// the field changes concurrently.
-			_IRTXCMDSessionManagerEvents_OnInviteEventHandler oID = m_OnInviteDelegate;
-			if (oID != null)
-				oID(pMDSession, bstrSDP);
+			_IRTXCMDSessionManagerEvents_OnInviteEventHandler handler = m_OnInviteDelegate;
+			if (handler != null)
+				handler(pMDSession, bstrSDP);
 		}
 
 		public void OnCancel([In] RTXCMDSession pMDSession)
 		{
-			_IRTXCMDSessionManagerEvents_OnCancelEventHandler oCD = m_OnCancelDelegate;
-			if (oCD != null)
-				oCD(pMDSession);
+			_IRTXCMDSessionManagerEvents_OnCancelEventHandler handler = m_OnCancelDelegate;
+			if (handler != null)
+				handler(pMDSession);
 		}
 
 		internal _IRTXCMDSessionManagerEvents_SinkHelper()

@@ -27,30 +27,30 @@ namespace RTXCAPILib
 		{
 			// Copying the field to a local first means a handler detached on another thread
 			// between the null check and the call cannot cause a null invocation.
-			_IRTXCSessionManagerEvents_OnQuerySessionInfoCompleteEventHandler oQSICED = m_OnQuerySessionInfoCompleteDelegate;
-			if (oQSICED != null)
-				oQSICED(pSession, dwStatusCode);
+			_IRTXCSessionManagerEvents_OnQuerySessionInfoCompleteEventHandler handler = m_OnQuerySessionInfoCompleteDelegate;
+			if (handler != null)
+				handler(pSession, dwStatusCode);
 		}
 
 		public void OnSessionAdd([In] RTXCSession pSession)
 		{
-			_IRTXCSessionManagerEvents_OnSessionAddEventHandler oSAD = m_OnSessionAddDelegate;
-			if (oSAD != null)
-				oSAD(pSession);
+			_IRTXCSessionManagerEvents_OnSessionAddEventHandler handler = m_OnSessionAddDelegate;
+			if (handler != null)
+				handler(pSession);
 		}
 
 		public void OnRequestInitiator([In] RTXCSession pSession, [In][MarshalAs(UnmanagedType.BStr)] string bstrInitiator)
 		{
-			_IRTXCSessionManagerEvents_OnRequestInitiatorEventHandler oRID = m_OnRequestInitiatorDelegate;
-			if (oRID != null)
-				oRID(pSession, bstrInitiator);
+			_IRTXCSessionManagerEvents_OnRequestInitiatorEventHandler handler = m_OnRequestInitiatorDelegate;
+			if (handler != null)
+				handler(pSession, bstrInitiator);
 		}
 
 		public void OnRegisterSession([In] RTXCSession pSession)
 		{
-			_IRTXCSessionManagerEvents_OnRegisterSessionEventHandler oRSD = m_OnRegisterSessionDelegate;
-			if (oRSD != null)
-				oRSD(pSession);
+			_IRTXCSessionManagerEvents_OnRegisterSessionEventHandler handler = m_OnRegisterSessionDelegate;
+			if (handler != null)
+				handler(pSession);
 		}
 
 		/// <summary>
